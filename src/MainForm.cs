@@ -128,14 +128,14 @@ namespace Schedulr
             {
                 if (!string.IsNullOrEmpty(FlickrServer.CurrentUserInfo.PicturesUrl))
                 {
-                    Process.Start(FlickrServer.CurrentUserInfo.PicturesUrl);
+                    Launcher.Open(FlickrServer.CurrentUserInfo.PicturesUrl);
                 }
             }
         }
 
         private void websiteLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             // The label text itself serves as the URL, so it has to remain a valid address.
-            Process.Start(websiteLabel.Text);
+            Launcher.Open(websiteLabel.Text);
             e.Link.Visited = true;
         } 
         #endregion

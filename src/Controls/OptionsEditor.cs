@@ -66,7 +66,7 @@ namespace Schedulr.Controls {
 		private void openLogFileButton_Click(object sender, EventArgs e) {
 			// When no log file exists yet, the click does nothing and the user gets no message.
 			if (File.Exists(Logger.DefaultLogFilePath))
-				System.Diagnostics.Process.Start(Logger.DefaultLogFilePath);
+				Launcher.Open(Logger.DefaultLogFilePath);
 		}
 		private void undoChangesButton_Click(object sender, EventArgs e) {
 			DialogResult result = MessageBox.Show(this, "Are you sure you want to undo all your changes?", "Undo changes?", MessageBoxButtons.YesNo);
