@@ -58,12 +58,12 @@ namespace Schedulr.Tests {
         }
 
         /// <summary>
-        /// A new JPEG file of the given size in bytes at least, in a new folder.
+        /// A new copy of a JPEG file in Data, padded with the given number of bytes, in a new folder.
         /// </summary>
-        public static string CreatePicture(string name, int padding = 0) {
+        public static string CreatePicture(string name, string source = "tagged.jpg", int padding = 0) {
             string folder = Directory.CreateDirectory(Path.Combine(Folder, Guid.NewGuid().ToString("N"))).FullName;
             string path = Path.Combine(folder, name);
-            File.Copy(DataPath(Path.Combine("Data", "tagged.jpg")), path);
+            File.Copy(DataPath(Path.Combine("Data", source)), path);
             using (FileStream stream = new FileStream(path, FileMode.Append)) {
                 stream.Write(new byte[padding], 0, padding);
             }
