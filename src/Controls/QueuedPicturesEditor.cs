@@ -105,8 +105,9 @@ namespace Schedulr.Controls {
                 return -1;
             }
             Size size = previewImageList.ImageSize;
+            // The image list keeps the preview, so only the picture itself is disposed.
+            Bitmap preview = new Bitmap(size.Width, size.Height);
             using (image)
-            using (Bitmap preview = new Bitmap(size.Width, size.Height))
             using (Graphics graphics = Graphics.FromImage(preview)) {
                 float scale = Math.Min((float)size.Width / image.Width, (float)size.Height / image.Height);
                 int width = (int)(image.Width * scale);

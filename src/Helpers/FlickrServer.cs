@@ -41,6 +41,8 @@ namespace Schedulr.Helpers {
                 "Log in to Flickr", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
             if (result == DialogResult.OK) {
                 Settings.Default.FlickrAuthToken = flickr.AuthGetToken(frob);
+                // Kept at once, so that a background upload can sign in while the window is open.
+                Settings.Default.Save();
                 LoginWithKeptToken();
             }
         }

@@ -84,6 +84,7 @@ namespace Schedulr.Tests {
             Settings.Default.ShowInlinePreviews = true;
             Assert.NotNull(listView.SmallImageList);
             Assert.Equal(0, listView.Items[0].ImageIndex);
+            Assert.Equal(48, listView.SmallImageList.Images[0].Width);
 
             Settings.Default.ShowInlinePreviews = false;
             Assert.Null(listView.SmallImageList);
