@@ -89,6 +89,7 @@ namespace Schedulr.Configuration {
         }
 
         static EventHandler<EventArgs> configurationFileChanged;
+        static DateTime fileChangeHandled;
 
         /// <summary>
         /// Raised when the file changes on disk, as when another process saves it.
@@ -98,9 +99,12 @@ namespace Schedulr.Configuration {
                 if (watcher == null) {
                     watcher = new FileSystemWatcher(ApplicationDataFolder, Path.GetFileName(DefaultConfigurationFilePath));
                     watcher.Changed += delegate(object sender, FileSystemEventArgs e) {
+                        // One save raises several Changed events: those for a file written before
+                        // the last notification was handled belong to a change already told.
                         EventHandler<EventArgs> handler = configurationFileChanged;
-                        if (handler != null) {
+                        if (handler != null && File.GetLastWriteTimeUtc(DefaultConfigurationFilePath) > fileChangeHandled) {
                             handler(null, EventArgs.Empty);
+                            fileChangeHandled = DateTime.UtcNow;
                         }
                     };
                     watcher.EnableRaisingEvents = true;

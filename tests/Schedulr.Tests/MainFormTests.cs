@@ -114,13 +114,14 @@ namespace Schedulr.Tests {
             saved.QueuedPictures.Add(new Picture());
             string shown = TestEnvironment.AnswerMessageBox("Yes", () => {
                 saved.Save();
-                for (int i = 0; i < 100 && SchedulrConfiguration.Instance.QueuedPictures.Count == 0; i++) {
+                for (int i = 0; i < 40; i++) {
                     System.Threading.Thread.Sleep(50);
                     Application.DoEvents();
                 }
             });
 
             Assert.StartsWith("Reload configuration?", shown);
+            Assert.Equal(shown.IndexOf("Reload configuration?"), shown.LastIndexOf("Reload configuration?"));
             Assert.Single(SchedulrConfiguration.Instance.QueuedPictures);
             form.Close();
         }

@@ -83,8 +83,8 @@ namespace Schedulr.Tests {
         }
 
         /// <summary>
-        /// Runs the action and answers the first message box that it shows with the named button;
-        /// returns the box's caption and text.
+        /// Runs the action and answers each message box that it shows with the named button;
+        /// returns the boxes' captions and texts.
         /// </summary>
         public static string AnswerMessageBox(string button, Action action) {
             string shown = null;
@@ -92,10 +92,10 @@ namespace Schedulr.Tests {
                 timer.Interval = 50;
                 timer.Tick += delegate {
                     foreach (Form form in Application.OpenForms) {
-                        if (form.GetType().Name != "MessageBoxForm" || shown != null) {
+                        if (form.GetType().Name != "MessageBoxForm") {
                             continue;
                         }
-                        shown = form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        shown += form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                         foreach (Control control in form.Controls) {
                             if (control is Button && control.Text.Replace("&", string.Empty) == button) {
                                 ((Button)control).PerformClick();
