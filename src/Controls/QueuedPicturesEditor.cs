@@ -36,6 +36,14 @@ namespace Schedulr.Controls {
             picturesListView.SelectedIndexChanged += delegate { pictureEditor.SetPictures(GetSelectedPictures()); };
             picturesListView.DragEnter += picturesListView_DragEnter;
             picturesListView.DragDrop += picturesListView_DragDrop;
+            // Mono hides the column headers of a list that changed while it was hidden, as on
+            // another tab; an update once it shows brings them back.
+            picturesListView.VisibleChanged += delegate {
+                if (picturesListView.Visible) {
+                    picturesListView.BeginUpdate();
+                    picturesListView.EndUpdate();
+                }
+            };
             pictureEditor.Dock = DockStyle.Bottom;
             pictureEditor.PropertyChanged += delegate {
                 foreach (ListViewItem item in picturesListView.SelectedItems) {
@@ -52,12 +60,13 @@ namespace Schedulr.Controls {
         /// </summary>
         public void Initialize(IList pictures) {
             this.pictures = pictures;
-            picturesListView.Columns.Clear();
-            picturesListView.Columns.Add("File", 180);
-            picturesListView.Columns.Add("Size", 70);
-            picturesListView.Columns.Add("Title", 250);
-            if (pictures is IList<UploadedPicture>) {
-                picturesListView.Columns.Add("Uploaded", 150);
+            if (picturesListView.Columns.Count == 0) {
+                picturesListView.Columns.Add("File", 180);
+                picturesListView.Columns.Add("Size", 70);
+                picturesListView.Columns.Add("Title", 250);
+                if (pictures is IList<UploadedPicture>) {
+                    picturesListView.Columns.Add("Uploaded", 150);
+                }
             }
             ShowPictures();
         }
