@@ -26,8 +26,15 @@ namespace Schedulr {
                 return 1;
             }
             SchedulrConfiguration configuration = SchedulrConfiguration.Instance;
-            FlickrServer.UploadNextPictures(configuration);
-            configuration.Save();
+            try {
+                FlickrServer.UploadNextPictures(configuration);
+            } catch (Exception exc) {
+                // Without a window, the log is the only place that can tell of the failure.
+                Logger.Log("Uploading the next pictures failed", exc);
+                return 1;
+            } finally {
+                configuration.Save();
+            }
             return 0;
         }
     }

@@ -10,12 +10,11 @@ namespace Schedulr.Tests {
     public class FlickrServerTests {
         [Fact]
         public void SignInWithTheKeptTokenReadsTheAccountIntoEveryPictureEditor() {
+            TestEnvironment.Reset();
             PictureEditor pictureEditor = new PictureEditor();
             int changes = 0;
-            EventHandler<EventArgs> handler = delegate { changes++; };
-            FlickrServer.CurrentUserChanged += handler;
-            TestEnvironment.Reset();
-            FlickrServer.CurrentUserChanged -= handler;
+            FlickrServer.CurrentUserChanged += delegate { changes++; };
+            FlickrServer.Login();
 
             UserInfo info = FlickrServer.CurrentUserInfo;
             Assert.Equal(1, changes);

@@ -9,12 +9,14 @@ using Xunit;
 namespace Schedulr.Tests {
     public class OptionsEditorTests : IDisposable {
         readonly Form form = new Form();
-        readonly OptionsEditor optionsEditor = new OptionsEditor();
+        readonly OptionsEditor optionsEditor;
 
         public OptionsEditorTests() {
+            TestEnvironment.Reset();
+            optionsEditor = new OptionsEditor();
             form.Controls.Add(optionsEditor);
             form.Show();
-            TestEnvironment.Reset();
+            FlickrServer.Login();
         }
 
         public void Dispose() {

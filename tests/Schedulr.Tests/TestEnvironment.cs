@@ -46,9 +46,11 @@ namespace Schedulr.Tests {
         }
 
         /// <summary>
-        /// An empty queue and the default settings, signed in to the account with a new token.
+        /// An empty queue and the default settings, heard by no earlier window, signed in to the account with a new token.
         /// </summary>
         public static void Reset() {
+            // The windows of earlier tests would still hear of the sign-in.
+            typeof(FlickrServer).GetField("CurrentUserChanged", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             File.Delete(SchedulrConfiguration.DefaultConfigurationFilePath);
             SchedulrConfiguration.Invalidate();
             Settings.Default.Reset();

@@ -98,6 +98,19 @@ namespace Schedulr.Tests {
         }
 
         [Fact]
+        public void FailedUploadIsLoggedAndKeepsWhatWasUploaded() {
+            Queue("uploaded", true);
+            Queue("unknown set", false).SetIds = new[] { "404" };
+
+            Assert.Equal(1, RunUpload());
+
+            SchedulrConfiguration.Invalidate();
+            Assert.Equal(new[] { "uploaded" }, SchedulrConfiguration.Instance.UploadedPictures.Select(picture => picture.Title));
+            Assert.Equal(new[] { "unknown set" }, SchedulrConfiguration.Instance.QueuedPictures.Select(picture => picture.Title));
+            Assert.Contains("Photoset not found: 404", File.ReadAllText(Logger.DefaultLogFilePath));
+        }
+
+        [Fact]
         public void UploadRunWithoutSignInEndsWithAnError() {
             Settings.Default.FlickrAuthToken = string.Empty;
             Queue("waiting", false);
