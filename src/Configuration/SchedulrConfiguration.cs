@@ -99,12 +99,15 @@ namespace Schedulr.Configuration {
                 if (watcher == null) {
                     watcher = new FileSystemWatcher(ApplicationDataFolder, Path.GetFileName(DefaultConfigurationFilePath));
                     watcher.Changed += delegate(object sender, FileSystemEventArgs e) {
-                        // One save raises several Changed events: those for a file written before
-                        // the last notification was handled belong to a change already told.
-                        EventHandler<EventArgs> handler = configurationFileChanged;
-                        if (handler != null && File.GetLastWriteTimeUtc(DefaultConfigurationFilePath) > fileChangeHandled) {
-                            handler(null, EventArgs.Empty);
-                            fileChangeHandled = DateTime.UtcNow;
+                        // One save raises several Changed events, on several threads at once: they
+                        // wait for each other, and those for a file written before the last
+                        // notification was handled belong to a change already told.
+                        lock (watcher) {
+                            EventHandler<EventArgs> handler = configurationFileChanged;
+                            if (handler != null && File.GetLastWriteTimeUtc(DefaultConfigurationFilePath) > fileChangeHandled) {
+                                handler(null, EventArgs.Empty);
+                                fileChangeHandled = DateTime.UtcNow;
+                            }
                         }
                     };
                     watcher.EnableRaisingEvents = true;

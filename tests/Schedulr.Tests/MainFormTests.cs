@@ -108,9 +108,15 @@ namespace Schedulr.Tests {
         }
 
         [Fact]
-        public void ConfigurationSavedByAnotherProcessOffersToReloadIt() {
-            MainForm form = ShowMainForm();
+        public void ConfigurationSavedByAnotherProcessOffersToReloadItOnce() {
+            // Overwriting a file, a save raises Changed events on several threads at once.
             SchedulrConfiguration saved = new SchedulrConfiguration();
+            saved.Save();
+            System.Threading.Thread.Sleep(500);
+            MainForm form = ShowMainForm();
+            int raised = 0;
+            EventHandler<EventArgs> counter = delegate { raised++; };
+            SchedulrConfiguration.ConfigurationFileChanged += counter;
             saved.QueuedPictures.Add(new Picture());
             string shown = TestEnvironment.AnswerMessageBox("Yes", () => {
                 saved.Save();
@@ -119,7 +125,9 @@ namespace Schedulr.Tests {
                     Application.DoEvents();
                 }
             });
+            SchedulrConfiguration.ConfigurationFileChanged -= counter;
 
+            Assert.Equal(1, raised);
             Assert.StartsWith("Reload configuration?", shown);
             Assert.Equal(shown.IndexOf("Reload configuration?"), shown.LastIndexOf("Reload configuration?"));
             Assert.Single(SchedulrConfiguration.Instance.QueuedPictures);
