@@ -18,6 +18,12 @@ namespace Schedulr
         public MainForm()
         {
             InitializeComponent();
+            // Mono draws and hit-tests a right-aligned link outside the label's bounds, so there
+            // the login link is aligned left.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                loginLinkLabel.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+            }
         }
 
         #region Handlers

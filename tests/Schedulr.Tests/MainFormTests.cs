@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +21,23 @@ namespace Schedulr.Tests {
             return form;
         }
 
+        /// <summary>
+        /// Whether the link's text is drawn within the label's bounds.
+        /// </summary>
+        static bool DrawsLink(LinkLabel label) {
+            using (Bitmap drawn = new Bitmap(label.Width, label.Height)) {
+                label.DrawToBitmap(drawn, new Rectangle(Point.Empty, drawn.Size));
+                for (int x = 0; x < drawn.Width; x++) {
+                    for (int y = 0; y < drawn.Height; y++) {
+                        if (drawn.GetPixel(x, y).ToArgb() == label.LinkColor.ToArgb()) {
+                            return true;
+                        }
+                    }
+                }
+            }
+            return false;
+        }
+
         [Fact]
         public void StartShowsTheLogoVersionTabsAndReady() {
             MainForm form = ShowMainForm();
@@ -34,7 +52,9 @@ namespace Schedulr.Tests {
         [Fact]
         public void SignInShowsTheAccountDetails() {
             MainForm form = ShowMainForm();
-            Assert.Equal("Logged in as Sample Photographer (PRO)", TestEnvironment.GetField<LinkLabel>(form, "loginLinkLabel").Text);
+            LinkLabel loginLinkLabel = TestEnvironment.GetField<LinkLabel>(form, "loginLinkLabel");
+            Assert.Equal("Logged in as Sample Photographer (PRO)", loginLinkLabel.Text);
+            Assert.True(DrawsLink(loginLinkLabel));
             Assert.Equal("100 MB of 2 GB uploaded this month, 20 MB per picture at most", TestEnvironment.GetField<Label>(form, "userStatusLabel").Text);
             Assert.Equal(Path.Combine(TestEnvironment.AccountFolder, "buddyicon.png"), TestEnvironment.GetField<PictureBox>(form, "buddyIconPictureBox").ImageLocation);
             form.Close();
