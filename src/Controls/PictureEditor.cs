@@ -29,6 +29,13 @@ namespace Schedulr.Controls
         public PictureEditor()
         {
             InitializeComponent();
+            // Mono gives a multiline box its designed height again when its handle is created,
+            // so the Description box would cover the Tags box of an editor made smaller before
+            // that: created now, at the editor's designed size, it is anchored from there.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                CreateControl();
+            }
             FlickrServer.CurrentUserChanged +=
                 FlickrServer_CurrentUserChanged;
         }

@@ -28,6 +28,8 @@ namespace Schedulr.Tests {
             PictureEditor defaultPictureEditor = TestEnvironment.GetField<PictureEditor>(optionsEditor, "defaultPictureEditor");
             TextBox titleTextBox = TestEnvironment.GetField<TextBox>(defaultPictureEditor, "titleTextBox");
             CheckedListBox setsCheckedListBox = TestEnvironment.GetField<CheckedListBox>(defaultPictureEditor, "setsCheckedListBox");
+            // The Tags box lies below the Description box, where it can be clicked.
+            Assert.True(TestEnvironment.GetField<TextBox>(defaultPictureEditor, "tagsTextBox").Top > TestEnvironment.GetField<TextBox>(defaultPictureEditor, "descriptionTextBox").Bottom);
 
             titleTextBox.Text = "Holiday";
             TestEnvironment.Call(titleTextBox, "OnValidated", EventArgs.Empty);
