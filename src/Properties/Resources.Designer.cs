@@ -58,7 +58,7 @@ namespace Schedulr.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The application encountered an unrecoverable exception and needs to shut down. Please check the log file for more information.
+        ///   Looks up a localized string similar to The application encountered an unexpected exception. Please check the log file for more information.
         ///
         ///If the log does not contain enough detail to identify the problem, try to reproduce this problem again..
         /// </summary>

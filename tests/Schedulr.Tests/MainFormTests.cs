@@ -174,6 +174,7 @@ namespace Schedulr.Tests {
             Assert.StartsWith("Fatal Application Error: ", shown);
             Assert.Contains("InvalidOperationException: Broken on purpose", shown);
             Assert.DoesNotContain("$(Exception", shown);
+            Assert.DoesNotContain("shut down", shown);
             Assert.Contains("Broken on purpose", File.ReadAllText(Logger.DefaultLogFilePath));
         }
     }
