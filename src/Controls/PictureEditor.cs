@@ -31,7 +31,7 @@ namespace Schedulr.Controls
             InitializeComponent();
             // Mono gives a multiline box its designed height again when its handle is created,
             // so the Description box would cover the Tags box of an editor made smaller before
-            // that: created now, at the editor's designed size, it is anchored from there.
+            // that: the handles are created now, while the editor has its designed size.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
                 CreateControl();
