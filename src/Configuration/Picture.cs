@@ -226,6 +226,7 @@ namespace Schedulr.Configuration {
             IsFriend = picture.IsFriend;
             IsPublic = picture.IsPublic;
             Tags = picture.Tags;
+            Photoset = picture.Photoset;
             Title = picture.Title;
             SetIds = picture.SetIds;
             GroupIds = picture.GroupIds;

@@ -470,6 +470,11 @@ namespace Schedulr.Controls
             {
                 components.Dispose();
             }
+            // The static event would otherwise keep the disposed editor alive and rebuild its lists.
+            if (disposing)
+            {
+                FlickrServer.CurrentUserChanged -= FlickrServer_CurrentUserChanged;
+            }
             base.Dispose(disposing);
         }
 
