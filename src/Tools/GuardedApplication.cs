@@ -65,7 +65,7 @@ namespace Schedulr.Tools {
 					// Marshals the handler onto the form's thread, since a message box shown from
 					// another thread has no owner and controls must not be touched there. Before
 					// the form's handle exists or after it is gone, nothing can be marshalled.
-					if (mainForm != null && mainForm.InvokeRequired)
+					if (mainForm != null && mainForm.IsHandleCreated)
 						mainForm.Invoke(invoker);
 					else
 						invoker();
