@@ -35,7 +35,7 @@ namespace Schedulr.Controls {
 
 		private void Initialize() {
 			defaultPicture = new Picture();
-			defaultPicture.PropertyChanged += (e, a) => { UpdateSettings(); };
+			defaultPicture.PropertyChanged += (sender, e) => { UpdateSettings(); };
 			// The editor gets a one-element array because it works on a set of pictures; edits
 			// made in it raise PropertyChanged on defaultPicture.
 			defaultPictureEditor.SetPictures(new Picture[] { defaultPicture });

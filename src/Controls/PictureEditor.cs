@@ -436,30 +436,13 @@ namespace Schedulr.Controls
         }
 
         #region INotifyPropertyChanged Members
-        private PropertyChangedEventHandler propertyChangedHandler;
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            // Synchronized add and remove lock the handler field, so subscribing from several
-            // threads does not lose handlers.
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add
-            {
-                propertyChangedHandler += value;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(
-                System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove
-            {
-                propertyChangedHandler -= value;
-            }
-        }
+        public event PropertyChangedEventHandler PropertyChanged;
 
         private void OnPropertyChanged(PropertyChangedEventArgs e)
         {
-            if (propertyChangedHandler != null)
+            if (PropertyChanged != null)
             {
-                propertyChangedHandler(this, e);
+                PropertyChanged(this, e);
             }
         }
         #endregion
